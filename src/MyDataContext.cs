@@ -32,7 +32,7 @@ namespace WpfApplication1
                     // One millisecond asks for ticks as fast as the dispatcher can run them.
                     _timer.Interval = TimeSpan.FromMilliseconds(1);
                     _timer.Tick += (s, e) => {
-                        int i = rnd.Next(_Property1.Count - 1);
+                        int i = rnd.Next(_Property1.Count);
                         this._Property1[i].ID = rnd.Next(Int32.MaxValue);
                         this._Property1[i].Name = string.Format("Name{0}", rnd.Next(Int32.MaxValue));
                     };
@@ -60,7 +60,7 @@ namespace WpfApplication1
                     DispatcherTimer _timer = new DispatcherTimer();
                     _timer.Interval = TimeSpan.FromMilliseconds(1);
                     _timer.Tick += (s, e) => {
-                        int i = rnd.Next(_Property2.Count - 1);
+                        int i = rnd.Next(_Property2.Count);
                         this._Property2[i].ID = rnd.Next(Int32.MaxValue);
                         this._Property2[i].Name = string.Format("Name{0}", rnd.Next(Int32.MaxValue));
                         // The field is already set here, so this getter call reuses the list and
