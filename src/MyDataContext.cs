@@ -28,15 +28,15 @@ namespace WpfApplication1
                     Random rnd = new Random();
                     // DispatcherTimer ticks on the dispatcher thread, so the records are changed
                     // on the thread that owns them.
-                    DispatcherTimer _timer = new DispatcherTimer();
+                    DispatcherTimer timer = new DispatcherTimer();
                     // One millisecond asks for ticks as fast as the dispatcher can run them.
-                    _timer.Interval = TimeSpan.FromMilliseconds(1);
-                    _timer.Tick += (s, e) => {
+                    timer.Interval = TimeSpan.FromMilliseconds(1);
+                    timer.Tick += (s, e) => {
                         int i = rnd.Next(_Property1.Count);
                         this._Property1[i].ID = rnd.Next(Int32.MaxValue);
                         this._Property1[i].Name = string.Format("Name{0}", rnd.Next(Int32.MaxValue));
                     };
-                    _timer.Start();
+                    timer.Start();
                 }
                 return _Property1;
             }
@@ -57,9 +57,9 @@ namespace WpfApplication1
                                 Name = string.Format("Name{0}", i)
                             }));
                     Random rnd = new Random();
-                    DispatcherTimer _timer = new DispatcherTimer();
-                    _timer.Interval = TimeSpan.FromMilliseconds(1);
-                    _timer.Tick += (s, e) => {
+                    DispatcherTimer timer = new DispatcherTimer();
+                    timer.Interval = TimeSpan.FromMilliseconds(1);
+                    timer.Tick += (s, e) => {
                         int i = rnd.Next(_Property2.Count);
                         this._Property2[i].ID = rnd.Next(Int32.MaxValue);
                         this._Property2[i].Name = string.Format("Name{0}", rnd.Next(Int32.MaxValue));
@@ -67,7 +67,7 @@ namespace WpfApplication1
                         // never starts a second timer.
                         this.Property2.Reset();
                     };
-                    _timer.Start();
+                    timer.Start();
                 }
                 return _Property2;
             }
