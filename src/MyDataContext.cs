@@ -63,9 +63,7 @@ namespace WpfApplication1
                         int i = rnd.Next(_Property2.Count);
                         this._Property2[i].ID = rnd.Next(Int32.MaxValue);
                         this._Property2[i].Name = string.Format("Name{0}", rnd.Next(Int32.MaxValue));
-                        // The field is already set here, so this getter call reuses the list and
-                        // never starts a second timer.
-                        this.Property2.Reset();
+                        this._Property2.Reset();
                     };
                     timer.Start();
                 }
